@@ -95,5 +95,21 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void Main002EndsWithTheTableAndRunningCountsOfTotals()
+        {
+            string[] lines = Run("002_ConsoleApplication1");
+
+            int row1 = Array.IndexOf(lines, "  1  2  3  4  5  6  7");
+            Assert.Equal("Contador=6", lines[row1 + 12]);
+            int row6 = Array.IndexOf(lines, "  6  7  8  9 10 11 12");
+            int[] expected = { 1, 2, 3, 4, 5, 6, 5, 4, 3, 2, 1 };
+            for (int k = 0; k < expected.Length; k++)
+            {
+                Assert.Equal(string.Format("{0} --> {1}", k + 2, expected[k]), lines[row6 + 1 + k]);
+            }
+            Assert.Equal("Contador=36", lines[row6 + 12]);
+        }
     }
 }

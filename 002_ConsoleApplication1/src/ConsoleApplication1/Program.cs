@@ -73,6 +73,7 @@ namespace ConsoleApplication1 {
 			    Console.WriteLine("c[{0,2}]={1,6}, p={2,8} ",(i+2), d[i], d[i]/36000.0*100);
 		    }
 		    Console.WriteLine();		
+		    DiceSumPrinter.PrintDiceSums();
 		}
 	}
 }
