@@ -4,7 +4,7 @@ class DiceSumPrinter {
 	public static void PrintDiceSums () {
 
 		// There are 11 counters, and total t goes to index t-2.
-		int[] r = new int[5+6];
+		int[] r = new int[11];
 		
 		Console.Write("   ");
 		for(int i=1; i<=6; i++) {
